@@ -1,0 +1,14 @@
+namespace GoogleMobileAds.Common
+{
+  /// <summary>
+  /// Platform banner operations: create first, then load, show, hide and destroy.
+  /// </summary>
+  internal interface IGoogleMobileAdsBannerClient
+  {
+    void CreateBannerView (string adUnitId, GoogleMobileAds.Api.AdSize adSize, GoogleMobileAds.Api.AdPosition position);
+    void LoadAd (GoogleMobileAds.Api.AdRequest request);
+    void ShowBannerView ();
+    void HideBannerView ();
+    void DestroyBannerView ();
+  }
+}
