@@ -52,12 +52,12 @@ namespace GoogleMobileAds.Common
 
 		public void HideBannerView()
 		{
-			Debug.Log("AdMob banner hidden");
+			Debug.Log("AdMob banner " + size + " hidden at " + position);
 		}
 
 		public void DestroyBannerView()
 		{
-			Debug.Log("AdMob banner destroyed");
+			Debug.Log("AdMob banner " + size + " destroyed at " + position);
 		}
 
 		public bool IsLoaded()

@@ -23,7 +23,7 @@ namespace UnityEngine
 		internal static double time;
 		internal static readonly List<Routine> routines = new List<Routine>();
 		internal static readonly List<Action> nextFrame = new List<Action>();
-		static bool building;
+		internal static bool building;
 
 		public static void Reset()
 		{
@@ -92,11 +92,6 @@ namespace UnityEngine
 				pendingLevel = -1;
 				Load(level);
 			}
-		}
-
-		internal static bool Playing
-		{
-			get { return !building; }
 		}
 
 		static List<MonoBehaviour> Behaviours()
@@ -201,7 +196,7 @@ namespace UnityEngine
 
 		public void SetActive(bool value)
 		{
-			if (value != activeSelf && Engine.Playing)
+			if (value != activeSelf && !Engine.building)
 				Console.WriteLine(name + (value ? " shown" : " hidden"));
 			activeSelf = value;
 		}
