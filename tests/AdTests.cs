@@ -16,6 +16,7 @@ public class AdTests
 		Assert.Contains("AdMob banner SmartBanner shown at Top", Game.Run("click Admanager ShowAdMobBanner"));
 		Assert.Contains("Interstitial Ad Closed", Game.Run("click Admanager ShowAdMobInterstitial"));
 		Assert.Contains("Admob Interstitial is not loaded yet.", Game.Run("click Admanager ShowAdMobInterstitial"));
+		Assert.Contains("Interstitial Ad Closed", Game.Run("wait 0.1", "click Admanager ShowAdMobInterstitial"));
 	}
 
 	[Fact]
@@ -29,6 +30,7 @@ public class AdTests
 		var output = Game.Run("click AdMob SetBannerPosition 9");
 		Assert.Contains("Default position is set.", output);
 		Assert.Contains("shown at TopRight\n", output);
+		Assert.Contains("HandleInterstitialClosed event received", Game.Run("wait 0.1", "click AdMob ShowInterstitial"));
 		Assert.Contains("HandleInterstitialClosed event received", Game.Run("wait 0.1", "click AdMob ShowInterstitial"));
 	}
 

@@ -111,14 +111,14 @@ public class LevelTests
 		Game.Run("click Pause Pause");
 		Assert.Equal((1f, false, true, false), (Time.timeScale, AudioListener.pause, Game.Object("PauseButton").activeSelf, Game.Object("PlayButton").activeSelf));
 		Game.Run("click Pause Pause", "click Pause play");
-		Assert.Equal((1f, false, 0f, false), (Time.timeScale, AudioListener.pause, AudioListener.volume, Game.Object("PlayButton").activeSelf));
+		Assert.Equal((1f, false, 1f, false), (Time.timeScale, AudioListener.pause, AudioListener.volume, Game.Object("PlayButton").activeSelf));
 	}
 
-	// Leaving a level that is a multiple of 3 asks for a Unity ad; 15 wraps to 0.
+	// Leaving a level that is a multiple of 3 asks for one Unity ad; 15 wraps to 0.
 	[Fact]
 	public void NextLoadsTheFollowingLevelAndAsksForUnityAds()
 	{
-		foreach (var (from, to, ads) in new[] { (5, 6, 0), (6, 7, 1), (15, 0, 2) })
+		foreach (var (from, to, ads) in new[] { (5, 6, 0), (6, 7, 1), (15, 0, 1) })
 		{
 			Game.Start(from);
 			var output = Game.Run("click Menu next");

@@ -113,10 +113,11 @@ public class AdManager : MonoBehaviour
 	public bool ShowAdMobInterstitial()
 	{
 		// Returns false without showing anything when no interstitial is loaded. The interstitial
-		// is requested only once, in Awake.
+		// is first requested in Awake, and again after each show.
 		if (interstitial.IsLoaded())
 		{
 			interstitial.Show();
+			interstitial.LoadAd(new AdRequest.Builder().Build());
 
 			return true;
 		} 

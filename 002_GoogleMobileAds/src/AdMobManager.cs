@@ -72,6 +72,8 @@ private GoogleMobileAds.Api.AdPosition bannerPosition;
 		if ( interstitial.IsLoaded () )
 		{
 			interstitial.Show ();
+			// A shown interstitial is spent, so load the next one.
+			interstitial.LoadAd ( new GoogleMobileAds.Api.AdRequest.Builder().Build() );
 		}
 		else
 		{

@@ -38,8 +38,8 @@ public class Loadlevel : MonoBehaviour {
 
 		loading.SetActive (true);
 		// Application.LoadLevel finishes at the end of the frame, so loadedLevel still holds the
-		// scene being left. For example, leaving scene 6 asks for a Unity ad.
-		if (Application.loadedLevel % 3 == 0) {
+		// scene being left. For example, leaving scene 6 asks for a Unity ad; the wrap has asked already.
+		if (Application.loadedLevel % 3 == 0 && Application.loadedLevel < 15) {
 			Admanger.GetComponent<AdManager> ().showUnityAds ();
 		}
 

@@ -60,7 +60,7 @@ public class pause : MonoBehaviour
 		paused = false;
 		Time.timeScale = 1;
 		AudioListener.pause = false;
-		AudioListener.volume = 0;
+		AudioListener.volume = 1;
 		buttonplay.SetActive(false);
 		buttonpause.SetActive(true);
 
