@@ -31,15 +31,12 @@ public class AdManager : MonoBehaviour
 		//ADMOB
 		
 		interstitial = new InterstitialAd(GameData.Instance.adMobId);
-		AdRequest request = new AdRequest.Builder().Build();
-		
-		interstitial.LoadAd(request);
+		interstitial.LoadAd(new AdRequest.Builder().Build());
 		bannerView = new BannerView (GameData.Instance.adMobId_B,
 		                             AdSize.SmartBanner,
 		                             AdPosition.Top);
 
-		AdRequest request2 = new AdRequest.Builder().Build();
-		bannerView.LoadAd(request2);
+		bannerView.LoadAd(new AdRequest.Builder().Build());
 
 
 		RegisterAdMobEvents ();

@@ -41,9 +41,7 @@ private GoogleMobileAds.Api.AdPosition bannerPosition;
 		Debug.Log ( "Bannerview : " + bannerView );
 		
 		// Load a banner ad
-		GoogleMobileAds.Api.AdRequest request = new GoogleMobileAds.Api.AdRequest.Builder().Build();
-		
-		bannerView.LoadAd(request);
+		bannerView.LoadAd(new GoogleMobileAds.Api.AdRequest.Builder().Build());
 	}
 	
 	/// <summary>
@@ -60,9 +58,7 @@ private GoogleMobileAds.Api.AdPosition bannerPosition;
 		Debug.Log ( "Interstitial: " + interstitial );
 		
 		// Load an interstitial ad
-		GoogleMobileAds.Api.AdRequest request = new GoogleMobileAds.Api.AdRequest.Builder().Build();
-		
-		interstitial.LoadAd(request);
+		interstitial.LoadAd(new GoogleMobileAds.Api.AdRequest.Builder().Build());
 	}
 	
 	// Show interstial ad
