@@ -25,7 +25,7 @@ public class Logic : MonoBehaviour
 		currentMaterial++;
 		// Wraps to 0 after the last sky, so indices cycle 0..Length-1; an empty array still throws
 		// on the next line.
-		if (currentMaterial == ((Array)skies).Length)
+		if (currentMaterial == skies.Length)
 		{
 			currentMaterial = 0;
 		}

@@ -1,6 +1,5 @@
 using GooglePlayGames.BasicApi;
 using System;
-using System.Runtime.CompilerServices;
 
 namespace GooglePlayGames
 {

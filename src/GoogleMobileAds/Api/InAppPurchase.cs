@@ -1,7 +1,7 @@
 namespace GoogleMobileAds.Api
 {
   /// <summary>
-  /// Interface which delegof interstitial ad implement.
+  /// Interface which the in-app purchase handler of an interstitial ad implements.
   /// </summary>
   public interface IInAppPurchaseHandler
   {
